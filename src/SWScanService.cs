@@ -111,6 +111,123 @@ namespace SSConnector.SWScanService {
         Png = 4,
     }
 
+    [System.Runtime.Serialization.DataContractAttribute(Name="SharedScannerVersion", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class SharedScannerVersion {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Version { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="SharedScannerUpdate", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class SharedScannerUpdate {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Version { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] Data { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseInformation", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class LicenseInformation {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Registered { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="DebugInfo", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class DebugInfo {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] Settings { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="SupportedScanParameters", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class SupportedScanParameters {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int[] Resolutions { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ScanParameters", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class ScanParameters {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ScannerName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Resolution { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="JobResult", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class JobResult {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public JobStatus Status { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="TransferImage", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class TransferImage {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid ItemId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] Thumbnail { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] FullImage { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestImageParameters", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class RequestImageParameters {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid JobId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Index { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ImageParts Parts { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Compression Compression { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Transformation", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class Transformation {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Rotation Rotation { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExportParameters", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class ExportParameters {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid JobId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FileType FileType { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Folder { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ExportResult", Namespace="http://schemas.datacontract.org/2004/07/SWScanService")]
+    public partial class ExportResult {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public JobStatus Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] Files { get; set; }
+    }
+
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SWScanService.IScanService")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public interface IScanService {
